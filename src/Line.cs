@@ -67,9 +67,9 @@ namespace ForRenvaniaTest
         #region Methods
 
         /// <summary>
-        /// The hit band spans x from StartPoint.Xpos - width to StartPoint.Xpos, and y from
+        /// The hit band spans x from StartPoint.Xpos - width to StartPoint.Xpos + width, and y from
         /// StartPoint.Ypos to EndPoint.Ypos, all inclusive. For (100,20)-(100,70) at width 6,
-        /// (94,20) and (100,70) hit but (101,40) misses. EndPoint.Xpos is not read.
+        /// (94,20) and (106,70) hit but (107,40) misses. EndPoint.Xpos is not read.
         /// </summary>
         public bool IsContains(int posX, int posY)
         {
@@ -80,7 +80,7 @@ namespace ForRenvaniaTest
             }
             else
             {
-                if (posX > StartPoint.Xpos)
+                if (posX > StartPoint.Xpos + _lineWidth)
                 {
                     _result = false;
                 }

@@ -115,7 +115,7 @@ namespace ForRenvaniaTest
                     System.Drawing.Brush brush = new SolidBrush(_HotFillColor);
                     System.Drawing.Pen pen = new System.Drawing.Pen(brush, 6);
                     // The new line runs 50 pixels down from the click. A click at (100, 20) gives
-                    // (100,20)-(100,70) with width 6, and later hits anywhere in x 94..100.
+                    // (100,20)-(100,70) with width 6, and later hits anywhere in x 94..106.
                     ForRenvaniaTest.Line line = new ForRenvaniaTest.Line(new Point(posX, posY), new Point(posX, posY + 50), 6);
                     _lineCollection.Add(line);
                     line.Draw(_graphics, pen);
