@@ -17,8 +17,7 @@ namespace ForRenvaniaTest
         private void Form1_Load(object sender, EventArgs e)
         {
 
-            // Output drawn through this graphics is not replayed on Paint, since FormPaintHandler
-            // draws nothing.
+            // FormPaintHandler replays the block and the lines through this graphics on Paint.
             _mouseEventManager = new MouseEventManager(this.CreateGraphics(), this);
             // Handlers are attached only after the manager exists, so no mouse event reaches a
             // null field.
@@ -31,6 +30,7 @@ namespace ForRenvaniaTest
 
         private void FormPaintHandler(object aSender, PaintEventArgs ea)
         {
+            _mouseEventManager.paint();
         }
 
         /// <summary>

@@ -170,15 +170,17 @@ namespace ForRenvaniaTest
         }
 
         /// <summary>
-        /// Draws every stored line in the background colour at width 6.
+        /// Draws every stored line as leftButtonClick does, then the block on top in its current
+        /// colour.
         /// </summary>
         public void paint()
         {
-            System.Drawing.Pen pen = Pen.getPen(Brush.getBrush(_DefaultColor), 6);
+            System.Drawing.Pen pen = Pen.getPen(Brush.getBrush(_HotFillColor), 6);
             foreach (ForRenvaniaTest.Line line in _lineCollection)
             {
                 line.Draw(_graphics, pen);
             }
+            _rectangle.Paint(_graphics, Brush.getBrush(Captured ? _HotFillColor : _FillColor));
         }
 
         #endregion

@@ -132,6 +132,21 @@ namespace ForRenvaniaTest.Tests
             assertColor(hotOver(SystemColors.Control), pixel(150, 130));
         }
 
+        [Fact]
+        public void PaintRedrawsLinesAndBlockInItsCurrentColour()
+        {
+            click(150, 100);
+            _windowsGraphics.Clear(SystemColors.Control);
+            _mouseEventManager.paint();
+            assertColor(Color.SkyBlue, pixel(30, 30));
+            assertColor(hotOver(SystemColors.Control), pixel(150, 125));
+
+            click(30, 30);
+            _windowsGraphics.Clear(SystemColors.Control);
+            _mouseEventManager.paint();
+            assertColor(hotOver(SystemColors.Control), pixel(30, 30));
+        }
+
         #endregion
     }
 
