@@ -33,9 +33,9 @@ namespace ForRenvaniaTest
 
 		public bool Overlaps(IntegerRange aRange)
 		{
-			// Checks only whether this range's own ends lie in aRange. So (0,10) against (2,5)
-			// gives false, while (2,5) against (0,10) gives true.
-			return ((_Low >= aRange.Low) && (_Low <= aRange.High)) || ((_High >= aRange.Low) && (_High <= aRange.High));
+			// Each range starts no later than the other ends, so (0,10) and (2,5) overlap either way
+			// round, and touching ends count.
+			return ((_Low <= aRange.High) && (_High >= aRange.Low));
 		}
 
 		public override string ToString()

@@ -105,15 +105,16 @@ namespace ForRenvaniaTest
         public bool IsIntersects(Line line)
         {
             bool _result = true;
-            // The bound is this line's start x plus its height. For (100,20)-(100,70), any line
-            // starting right of x 150, or ending above y 20, gives false.
-            if (line.StartPoint.Xpos > StartPoint.Xpos + EndPoint.Ypos - StartPoint.Ypos)
+            // The other line's start x must lie in this line's hit band and the y spans must meet.
+            // For (100,20)-(100,70) at width 6, a line starting left of x 94 or right of x 106,
+            // ending above y 20 or starting below y 70, gives false.
+            if ((line.StartPoint.Xpos > StartPoint.Xpos + _lineWidth) || (line.StartPoint.Xpos < StartPoint.Xpos - _lineWidth))
             {
                 _result = false;
             }
             else
             {
-                if (line.EndPoint.Ypos < StartPoint.Ypos)
+                if ((line.EndPoint.Ypos < StartPoint.Ypos) || (line.StartPoint.Ypos > EndPoint.Ypos))
                 {
                     _result = false;
                 }

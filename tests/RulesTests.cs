@@ -47,6 +47,26 @@ namespace ForRenvaniaTest.Tests
         }
 
         [Fact]
+        public void LineIsIntersectsOnlyWhenBandAndHeightMeet()
+        {
+            Line line = new Line(new Point(100, 20), new Point(100, 70), 6);
+
+            Assert.True(line.IsIntersects(new Line(new Point(106, 70), new Point(106, 120), 6)));
+            Assert.False(line.IsIntersects(new Line(new Point(10, 20), new Point(10, 70), 6)));
+            Assert.False(line.IsIntersects(new Line(new Point(120, 20), new Point(120, 70), 6)));
+            Assert.False(line.IsIntersects(new Line(new Point(100, 71), new Point(100, 121), 6)));
+        }
+
+        [Fact]
+        public void IntegerRangeOverlapsEitherWayRound()
+        {
+            Assert.True(new IntegerRange(0, 10).Overlaps(new IntegerRange(2, 5)));
+            Assert.True(new IntegerRange(2, 5).Overlaps(new IntegerRange(0, 10)));
+            Assert.True(new IntegerRange(0, 10).Overlaps(new IntegerRange(10, 20)));
+            Assert.False(new IntegerRange(0, 10).Overlaps(new IntegerRange(11, 20)));
+        }
+
+        [Fact]
         public void RectangleIsContainsCountsAllEdgesInside()
         {
             Advertisement adver = new Advertisement(new Point(10, 10), new Size(50, 50));
