@@ -119,6 +119,8 @@ namespace ForRenvaniaTest
                     ForRenvaniaTest.Line line = new ForRenvaniaTest.Line(new Point(posX, posY), new Point(posX, posY + 50), 6);
                     _lineCollection.Add(line);
                     line.Draw(_graphics, pen);
+                    pen.Dispose();
+                    brush.Dispose();
                 }
                 else
                 {
@@ -128,6 +130,7 @@ namespace ForRenvaniaTest
                     System.Drawing.Pen pen = new System.Drawing.Pen(Brush.getBrush(_DefaultColor), 6);
                     _lineCollection.Remove(line);
                     _graphics.DrawLine(pen, line);
+                    pen.Dispose();
                 }
             }
         }
@@ -180,6 +183,7 @@ namespace ForRenvaniaTest
             {
                 line.Draw(_graphics, pen);
             }
+            pen.Dispose();
             _rectangle.Paint(_graphics, Brush.getBrush(Captured ? _HotFillColor : _FillColor));
         }
 
