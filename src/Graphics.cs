@@ -53,12 +53,7 @@ namespace ForRenvaniaTest
         /// </summary>
         public void DrawLine(System.Drawing.Pen aPen, Point aStartPoint, Point aEndPoint)
         {
-            int _startPointXpos = aStartPoint.Xpos;
-            int _endPointXpos = aEndPoint.Xpos; 
-            int _startPointYpos = aStartPoint.Ypos;
-            int _endPointYpos = aEndPoint.Ypos;
-   
-            _WindowsGraphics.DrawLine(aPen, _startPointXpos, _startPointYpos, _endPointXpos, _endPointYpos);
+            _WindowsGraphics.DrawLine(aPen, aStartPoint.Xpos, aStartPoint.Ypos, aEndPoint.Xpos, aEndPoint.Ypos);
         }
 
         public void FillRectangle(System.Drawing.Brush aBrush, Rectangle aRectangle)

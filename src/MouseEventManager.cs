@@ -48,8 +48,7 @@ namespace ForRenvaniaTest
             _DefLineColor = Color.White;
             _DefaultColor = Color.FromKnownColor(KnownColor.Control);
             _HotFillColor = Color.FromArgb(128, Color.Blue);
-            System.Drawing.Brush b = Brush.getBrush(_FillColor);
-            _rectangle.Paint(_graphics, b);
+            _rectangle.Paint(_graphics, Brush.getBrush(_FillColor));
         }
 
         #endregion

@@ -89,15 +89,13 @@ namespace ForRenvaniaTest
         private bool IsXposIntersects(int aLeft, int aRight, Rectangle aRect)
         {
             IntegerRange _rangeX = new IntegerRange(aLeft, aRight);
-            bool _result = _rangeX.Contains(aRect.Left) || _rangeX.Contains(aRect.Right);
-            return _result;
+            return _rangeX.Contains(aRect.Left) || _rangeX.Contains(aRect.Right);
         }
 
         private bool IsYposIntersects(int aTop, int aBottom, Rectangle aRect)
         {
             IntegerRange _rangeY = new IntegerRange(aTop, aBottom);
-            bool _result = _rangeY.Contains(aRect.Top) || _rangeY.Contains(aRect.Bottom);
-            return _result;
+            return _rangeY.Contains(aRect.Top) || _rangeY.Contains(aRect.Bottom);
         }
 
         #endregion
