@@ -10,13 +10,12 @@ namespace ForRenvaniaTest
 {
     static class Program
     {
+        #region Methods
+
         /// <summary>
         /// Главная точка входа для приложения.
         /// </summary>
         [STAThread]
-        
-        #region Methods
-
         static void Main()
         {
             // Both defaults must be set before the first window exists. Run blocks until Form1
