@@ -15,7 +15,7 @@ namespace ForRenvaniaTest
     /// </summary>
     internal class MouseEventManager
     {
-        #region Properties
+        #region Fields
 
         private bool _leftBtnDown;
         private bool _captured = false;
